@@ -150,7 +150,7 @@ namespace Arkanoid_2._0
                             }
                             brickBreakCount++;
                             if (brickBreakCount >= 3) {
-                                if (!bonus.Visible) { AddBonus(bricks[i, j].Left, bricks[i, j].Top); }
+                                if (!bonus.Visible && !bonusTimeTimer.Enabled) { AddBonus(bricks[i, j].Left, bricks[i, j].Top); }
                                 brickBreakCount = 0;
                             }
                         }
