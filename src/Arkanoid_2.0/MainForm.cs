@@ -188,6 +188,7 @@ namespace Arkanoid_2._0
             messageLbl.Text = "You Win";
             messageLbl.ForeColor = Color.Green;
             messageLbl.Left = 140;
+            gameTimer.Enabled = false;
         }
 
         private void headpiece_Click(object sender, EventArgs e)

@@ -179,6 +179,7 @@ public class GameTests
             Assert.True(message.Visible);
             Assert.Equal("You Win", message.Text);
             Assert.Equal(Color.Green, message.ForeColor);
+            Assert.False(game.Get<Timer>("gameTimer").Enabled);
         }
     }
 
