@@ -30,8 +30,7 @@ namespace Arkanoid_2._0
 
             for (int i = 0; i < guns.Length; i++)
             {
-                Button gun = new Button();
-                guns[i] = gun;
+                guns[i] = new Button();
             }
 
             bonusTypes[0] = "SmallBoard";
@@ -391,8 +390,7 @@ namespace Arkanoid_2._0
 
             for (int i = 0; i < rockets.Length; i++)
             {
-                Button button = new Button();
-                rockets[i] = button;
+                rockets[i] = new Button();
             }
 
             for (int i = 0; i < rockets.Length; i++)
