@@ -372,7 +372,7 @@ namespace Arkanoid_2._0
                 guns[i].Enabled = false;
                 guns[i].Visible = true;
                 guns[i].Top = platform.Top - guns[i].Height + 4;
-                if (!(i >= 1))
+                if (i == 0)
                 {
                     guns[i].Left = platform.Left;
                 }
@@ -401,7 +401,7 @@ namespace Arkanoid_2._0
                 rockets[i].Height = 20;
                 rockets[i].Enabled = false;
                 rockets[i].Top = platform.Top - rockets[i].Height;
-                if (!(i >= 1))
+                if (i == 0)
                 {
                     rockets[i].Left = platform.Left;
                 }
